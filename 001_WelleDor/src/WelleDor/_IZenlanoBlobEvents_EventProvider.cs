@@ -7,7 +7,7 @@ namespace WelleDor
 
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class _IZenlanoBlobEvents_SinkHelper : _IZenlanoBlobEvents
+	public sealed class _IZenlanoBlobEvents_SinkHelper : _IFvxBlobEvents
 	{
 		public int m_dwCookie;
 
@@ -17,7 +17,7 @@ namespace WelleDor
 		}
 	}
 
-	internal sealed partial class _IZenlanoBlobEvents_EventProvider : _IZenlanoBlobEvents_Event, IDisposable
+	internal sealed partial class _IZenlanoBlobEvents_EventProvider : _IFvxBlobEvents_Event, IDisposable
 	{
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;

@@ -74,7 +74,7 @@ namespace GraySearch
                     }
                     catch
                     {
-                        axFvxVideo1.GetErrReport(ref intErrCode);
+                        axFvxVideo1.GetErrReport(out intErrCode);
                         MessageBox.Show("ビデオデバイスのオープンに失敗しました｡ " +
                                         "ErrCode= " + intErrCode + "\r\n画像ファイルのみの利用になります。");
                         return;
@@ -90,7 +90,7 @@ namespace GraySearch
                     }
                     catch
                     {
-                        axFvxVideo1.GetErrReport(ref intErrCode);
+                        axFvxVideo1.GetErrReport(out intErrCode);
                         MessageBox.Show("ビデオの取込に失敗しました｡ " +
                                         "ErrCode= " + intErrCode + "\r\n画像ファイルのみの利用になります。");
                         return;
@@ -156,7 +156,7 @@ namespace GraySearch
             }
             catch
             {
-                axFvxVideo1.GetErrReport(ref intErrCode);
+                axFvxVideo1.GetErrReport(out intErrCode);
                 MessageBox.Show("ビデオの取込に失敗しました｡ " +
                                 "ErrCode= " + intErrCode);
             }
@@ -301,7 +301,7 @@ namespace GraySearch
                 // サーチパターンの指定
                 axFvxCorrelation1.SetPattern(axFvxPattern1.GetOcx());
 
-                axFvxCorrelation1.Execute(axFvxImage1.GetOcx(), ref intResultCount);
+                axFvxCorrelation1.Execute(axFvxImage1.GetOcx(), out intResultCount);
 
                 axFvxPerformanceCounter1.StopCount(ref intExeTime);
 
@@ -337,7 +337,7 @@ namespace GraySearch
             {
                 // エラー状態のチェック
                 int errCode = 0;
-                axFvxCorrelation1.GetErrReport(ref errCode);
+                axFvxCorrelation1.GetErrReport(out errCode);
                 string erStr;
                 switch (errCode)
                 {
