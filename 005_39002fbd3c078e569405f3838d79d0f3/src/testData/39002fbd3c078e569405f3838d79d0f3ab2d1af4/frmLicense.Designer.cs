@@ -31,6 +31,7 @@ namespace GraySearch
             this.txtLicense.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtLicense.Size = new System.Drawing.Size(420, 200);
             this.txtLicense.TabIndex = 0;
+            this.txtLicense.TabStop = false;
             this.txtLicense.Text = "使用許諾契約書\r\n\r\n本サンプルプログラムは FVX ライブラリの使用例です。" +
                 "\r\n本プログラムを使用した結果について、一切の責任を負いません。" +
                 "\r\n上記に同意する場合は「同意する」を、同意しない場合は「同意しない」を押してください。";
