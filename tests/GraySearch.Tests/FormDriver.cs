@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
 
 namespace GraySearch.Tests
 {
@@ -25,14 +25,20 @@ namespace GraySearch.Tests
         }
 
         // Runs answer on the next window that opens (a dialog, a file dialog or a message box).
-        public static Timer WhenShown(Action<Form> answer)
+        public static Timer WhenShown(Action<Form> answer, Func<Form, bool> which = null)
         {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Form[] before = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
             Timer timer = new Timer { Interval = 50 };
+            Form seen = null;
             timer.Tick += (s, e) =>
             {
-                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
-                if (shown == null) return;
+                // answered a tick after it is seen: a window closed while it opens stays open
+                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && (which == null || which(f)));
+                if (shown == null || shown != seen)
+                {
+                    seen = shown;
+                    return;
+                }
                 timer.Stop();
                 answer(shown);
             };
@@ -48,7 +54,7 @@ namespace GraySearch.Tests
             {
                 text = Get<string>(f, "msgbox_text");
                 f.Close();
-            });
+            }, f => f.GetType().Name == "MessageBoxForm");
             return () => text;
         }
 
@@ -56,7 +62,17 @@ namespace GraySearch.Tests
         public static void ChooseFile(FileDialog dialog, string path)
         {
             dialog.FileName = path;
-            WhenShown(f => f.Close());
+            WhenShown(f =>
+            {
+                // Mono's file dialog hangs when closed while it still lists the folder
+                Timer settle = new Timer { Interval = 500 };
+                settle.Tick += (s, e) =>
+                {
+                    settle.Stop();
+                    f.DialogResult = DialogResult.Cancel;
+                };
+                settle.Start();
+            });
         }
 
         public static void PressButton(Form form, string name)
