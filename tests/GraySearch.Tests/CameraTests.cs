@@ -95,7 +95,7 @@ namespace GraySearch.Tests
         }
 
         [Fact]
-        public void MissingConfShowsTheOpenErrorAndLeavesImageFilesOnly()
+        public void MissingConfShowsTheOpenErrorAndLeavesGrabDisabled()
         {
             Func<string> message = null;
             frmMain main = StartWithCamera(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".conf"), () => message = CatchMessage());
