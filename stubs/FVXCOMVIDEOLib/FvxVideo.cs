@@ -115,10 +115,11 @@ namespace FVXCOMVIDEOLib
 
         public void GetCaptureSize(object pSize)
         {
+            FvxImage camera = Camera();
             FvRectangle size = (FvRectangle)pSize;
             size.xs = size.ys = 0;
-            size.xe = Camera().ImageWidth - 1;
-            size.ye = picture.ImageHeight - 1;
+            size.xe = camera.ImageWidth - 1;
+            size.ye = camera.ImageHeight - 1;
         }
 
         public void GetCaptureNum(out int pCaptureNum)
