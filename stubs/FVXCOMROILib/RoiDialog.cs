@@ -22,7 +22,8 @@ namespace FVXCOMROILib
                 Area = new FvRectangle { xs = rectangle.xs, ys = rectangle.ys, xe = rectangle.xe, ye = rectangle.ye };
             Text = usePoint ? "ROI: 左ドラッグで矩形、右クリックで基準点" : "ROI: 左ドラッグで矩形";
             StartPosition = FormStartPosition.CenterScreen;
-            picture.Image = image;
+            // a 32-bit copy: Mono paints 24-bit bitmaps only into off-screen buffers
+            picture.Image = new Bitmap(image);
             picture.Size = image.Size;
             picture.MouseDown += picture_MouseDown;
             picture.MouseMove += picture_MouseMove;
