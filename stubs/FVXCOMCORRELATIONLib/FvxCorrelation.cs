@@ -141,7 +141,7 @@ namespace FVXCOMCORRELATIONLib
                 }
 
             results.Clear();
-            foreach (Match match in Apart(found, full.Width, full.Height).Take(searchNum))
+            foreach (Match match in Apart(found, w, h).Take(searchNum))
             {
                 double dx = 0, dy = 0;
                 if (Precision != PRECISION_TYPE.PRECISION_NORMAL)
@@ -199,16 +199,23 @@ namespace FVXCOMCORRELATIONLib
                     if (peak)
                         peaks.Add(new Match((cells.Left + u) * k, (cells.Top + v) * k, score));
                 }
-            return Apart(peaks, full.Width, full.Height);
+            return Apart(peaks, image.ImageWidth, image.ImageHeight);
         }
 
         // best first, none within half a pattern of a better one
-        private static List<Match> Apart(List<Match> matches, int width, int height)
+        private List<Match> Apart(List<Match> matches, int imageWidth, int imageHeight)
         {
+            bool[] near = new bool[imageWidth * imageHeight];
+            int rx = (full.Width - 1) / 2, ry = (full.Height - 1) / 2;
             List<Match> kept = new List<Match>();
             foreach (Match match in matches.OrderByDescending(m => m.Score))
-                if (!kept.Any(k => Math.Abs(k.U - match.U) * 2 < width && Math.Abs(k.V - match.V) * 2 < height))
-                    kept.Add(match);
+            {
+                if (near[match.V * imageWidth + match.U]) continue;
+                kept.Add(match);
+                for (int v = Math.Max(0, match.V - ry); v <= Math.Min(imageHeight - 1, match.V + ry); v++)
+                    for (int u = Math.Max(0, match.U - rx); u <= Math.Min(imageWidth - 1, match.U + rx); u++)
+                        near[v * imageWidth + u] = true;
+            }
             return kept;
         }
 

@@ -80,15 +80,27 @@ namespace GraySearch.Tests
         }
 
         // 登録 of the 40x40 square at (x, y) with its reference point at its centre
-        static void Register(frmMain main, int x, int y, int size = 40)
+        static void Register(frmMain main, int x, int y, int size = 40, Action<Form> first = null)
         {
             WhenShown(dialog =>
             {
+                first?.Invoke(dialog);
                 Drag(dialog, x, y, x + size - 1, y + size - 1);
                 Mouse(dialog, "picture_MouseDown", MouseButtons.Right, x + 20, y + 20);
                 PressButton(dialog, "cmdOK");
             });
             Click(main, "cmdSetPattern_Click");
+        }
+
+        // マスク設定 over the pattern's top-left 8x8 pixels (shown 8 times enlarged)
+        static void MaskTopLeft(frmMain main)
+        {
+            WhenShown(dialog =>
+            {
+                Drag(dialog, 0, 0, 63, 63);
+                PressButton(dialog, "cmdOK");
+            });
+            Click(main, "cmdSetPatternMask_Click");
         }
 
         // 実行; the result lines as no, score, x, y
@@ -147,8 +159,7 @@ namespace GraySearch.Tests
         {
             frmMain main = Ready();
             FvRectangle opened = null;
-            WhenShown(dialog => opened = Get<FvRectangle>(dialog, "Area"));
-            Register(main, Ax, Ay);
+            Register(main, Ax, Ay, first: dialog => opened = Get<FvRectangle>(dialog, "Area"));
 
             Assert.Equal(new double[] { 100, 100, 200, 200 }, new[] { opened.xs, opened.ys, opened.xe, opened.ye });
             FvxPattern pattern = (FvxPattern)Get<AxFVXCOMPATTERNLib.AxFvxPattern>(main, "axFvxPattern1").GetOcx();
@@ -220,12 +231,7 @@ namespace GraySearch.Tests
         {
             frmMain main = Ready();
             Register(main, Ax, Ay);
-            WhenShown(dialog =>
-            {
-                Drag(dialog, 0, 0, 63, 63);
-                PressButton(dialog, "cmdOK");
-            });
-            Click(main, "cmdSetPatternMask_Click");
+            MaskTopLeft(main);
 
             Assert.Equal(100, Execute(main, "2")[1][1]);
             Bitmap shown = null;
@@ -244,6 +250,7 @@ namespace GraySearch.Tests
         {
             frmMain main = Ready();
             Register(main, Ax, Ay);
+            MaskTopLeft(main);
             string[] before = Execute(main, "2").Select(r => string.Join(",", r)).ToArray();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pat");
             Choose(Get<SaveFileDialog>(main, "saveFileDialog1"), file);
@@ -253,6 +260,28 @@ namespace GraySearch.Tests
             Choose(Get<OpenFileDialog>(restarted, "openFileDialog1"), file);
             Click(restarted, "cmdLoadPattern_Click");
             Assert.Equal(before, Execute(restarted, "2").Select(r => string.Join(",", r)));
+        }
+
+        [Fact]
+        public void HighPrecisionPutsAHalfPixelShiftedCopyBetweenPixels()
+        {
+            frmMain main = StartWithoutCamera();
+            Func<double, double, double> blob = (dx, dy) => 180 * Math.Exp(-(dx * dx + dy * dy) / 200);
+            Choose(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(240, 120, (x, y) => (byte)(40 + blob(x - 60, y - 60) + blob(x - 180.5, y - 60))));
+            Click(main, "cmdLoadImage_Click");
+            Register(main, 40, 40);
+            double[] x = new double[2];
+            for (int precision = 0; precision < 2; precision++)
+            {
+                Get<ComboBox>(main, "cmbPrecision").SelectedIndex = precision;
+                Execute(main, "2");
+                FvSearchResultGroup results = new FvSearchResultGroup();
+                Get<AxFvxCorrelation>(main, "axFvxCorrelation1").GetResult(0, results);
+                x[precision] = ((FvSearchResult)results.Item2(1)).x;
+            }
+
+            Assert.Contains(x[0], new double[] { 180, 181 });
+            Assert.InRange(x[1], 180.3, 180.7);
         }
 
         [Fact]
@@ -298,8 +327,7 @@ namespace GraySearch.Tests
             Assert.Equal("パラメータが違います", ExecuteMessage(main, "0"));
             Register(main, 280, 10);
             Assert.Equal("パタン画像が一定の為、登録できません", ExecuteMessage(main));
-            WhenShown(dialog => PressButton(dialog, "cmdOK"));
-            Click(main, "cmdSetPatternMask_Click");
+            MaskTopLeft(main);
             Register(main, Ax, Ay, 30);
             Assert.Equal("パタンとマスクのサイズが一致しません", ExecuteMessage(main));
         }
