@@ -18,13 +18,17 @@ namespace FVXCOMROILib
         public RoiDialog(Image image, FvRectangle rectangle, bool usePoint)
         {
             this.usePoint = usePoint;
-            if (rectangle.xs != -1 || rectangle.ys != -1 || rectangle.xe != -1 || rectangle.ye != -1)
-                Area = new FvRectangle { xs = rectangle.xs, ys = rectangle.ys, xe = rectangle.xe, ye = rectangle.ye };
             Text = usePoint ? "ROI: 左ドラッグで矩形、右クリックで基準点" : "ROI: 左ドラッグで矩形";
             StartPosition = FormStartPosition.CenterScreen;
             // a 32-bit copy: Mono paints 24-bit bitmaps only into off-screen buffers
             picture.Image = new Bitmap(image);
             picture.Size = image.Size;
+            if (rectangle.xs != -1 || rectangle.ys != -1 || rectangle.xe != -1 || rectangle.ye != -1)
+            {
+                // kept inside the image, as a dragged one is
+                Point from = Inside(new Point((int)rectangle.xs, (int)rectangle.ys)), to = Inside(new Point((int)rectangle.xe, (int)rectangle.ye));
+                Area = new FvRectangle { xs = from.X, ys = from.Y, xe = to.X, ye = to.Y };
+            }
             picture.MouseDown += picture_MouseDown;
             picture.MouseMove += picture_MouseMove;
             picture.MouseUp += picture_MouseUp;

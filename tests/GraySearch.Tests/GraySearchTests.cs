@@ -169,13 +169,14 @@ namespace GraySearch.Tests
         }
 
         [Fact]
-        public void RegisterWithoutPointShowsTheMessageAndUsesTheCentre()
+        public void RegisterWithoutPointShowsTheMessageAndUsesTheCentreOfTheRectangleKeptInTheImage()
         {
-            frmMain main = Ready();
+            frmMain main = StartWithoutCamera();
+            Choose(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(160, 120, Scene));
+            Click(main, "cmdLoadImage_Click");
             Func<string> message = null;
             WhenShown(dialog =>
             {
-                Drag(dialog, Ax + 39, Ay + 39, Ax, Ay);
                 message = CatchMessage();
                 PressButton(dialog, "cmdOK");
             });
@@ -183,7 +184,7 @@ namespace GraySearch.Tests
 
             Assert.StartsWith("パターン基準点が指定されませんでした。", message());
             FvxPattern pattern = (FvxPattern)Get<AxFVXCOMPATTERNLib.AxFvxPattern>(main, "axFvxPattern1").GetOcx();
-            Assert.Equal(new[] { 19.5, 19.5 }, new[] { pattern.PointX, pattern.PointY });
+            Assert.Equal(new double[] { 60, 20, 29.5, 9.5 }, new[] { pattern.Width, pattern.Height, pattern.PointX, pattern.PointY });
         }
 
         [Fact]
