@@ -33,10 +33,11 @@ namespace FVXCOMROILib
             picture.MouseMove += picture_MouseMove;
             picture.MouseUp += picture_MouseUp;
             picture.Paint += picture_Paint;
-            cmdOK.Location = new Point(image.Width - 170, image.Height + 8);
-            cmdCancel.Location = new Point(image.Width - 85, image.Height + 8);
+            int width = Math.Max(image.Width, 180);
+            cmdOK.Location = new Point(width - 170, image.Height + 8);
+            cmdCancel.Location = new Point(width - 85, image.Height + 8);
             Controls.AddRange(new Control[] { picture, cmdOK, cmdCancel });
-            ClientSize = new Size(Math.Max(image.Width, 180), image.Height + 40);
+            ClientSize = new Size(width, image.Height + 40);
             AcceptButton = cmdOK;
             CancelButton = cmdCancel;
         }
