@@ -34,26 +34,10 @@ namespace GraySearch.Tests
             return (byte)(x >= 280 ? 100 : 40 + ((x * 7919 + y * 104729) ^ (x * y)) % 50);
         }
 
-        // ChooseFile, but closing the dialog only after Mono's folder listing thread is done with it
-        static void Choose(FileDialog dialog, string path)
-        {
-            dialog.FileName = path;
-            WhenShown(f =>
-            {
-                Timer later = new Timer { Interval = 1000 };
-                later.Tick += (s, e) =>
-                {
-                    later.Stop();
-                    f.Close();
-                };
-                later.Start();
-            });
-        }
-
         static frmMain Ready()
         {
             frmMain main = StartWithoutCamera();
-            Choose(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(320, 240, Scene));
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(320, 240, Scene));
             Click(main, "cmdLoadImage_Click");
             return main;
         }
@@ -172,7 +156,7 @@ namespace GraySearch.Tests
         public void RegisterWithoutPointShowsTheMessageAndUsesTheCentreOfTheRectangleKeptInTheImage()
         {
             frmMain main = StartWithoutCamera();
-            Choose(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(160, 120, Scene));
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(160, 120, Scene));
             Click(main, "cmdLoadImage_Click");
             Func<string> message = null;
             WhenShown(dialog =>
@@ -254,11 +238,11 @@ namespace GraySearch.Tests
             MaskTopLeft(main);
             string[] before = Execute(main, "2").Select(r => string.Join(",", r)).ToArray();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pat");
-            Choose(Get<SaveFileDialog>(main, "saveFileDialog1"), file);
+            ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), file);
             Click(main, "cmdSavePattern_Click");
 
             frmMain restarted = Ready();
-            Choose(Get<OpenFileDialog>(restarted, "openFileDialog1"), file);
+            ChooseFile(Get<OpenFileDialog>(restarted, "openFileDialog1"), file);
             Click(restarted, "cmdLoadPattern_Click");
             Assert.Equal(before, Execute(restarted, "2").Select(r => string.Join(",", r)));
         }
@@ -268,7 +252,7 @@ namespace GraySearch.Tests
         {
             frmMain main = StartWithoutCamera();
             Func<double, double, double> blob = (dx, dy) => 180 * Math.Exp(-(dx * dx + dy * dy) / 200);
-            Choose(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(240, 120, (x, y) => (byte)(40 + blob(x - 60, y - 60) + blob(x - 180.5, y - 60))));
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(240, 120, (x, y) => (byte)(40 + blob(x - 60, y - 60) + blob(x - 180.5, y - 60))));
             Click(main, "cmdLoadImage_Click");
             Register(main, 40, 40);
             double[] x = new double[2];
@@ -293,7 +277,7 @@ namespace GraySearch.Tests
             File.WriteAllText(broken, "not a pattern");
             foreach (var file in new[] { Tuple.Create(broken + ".missing", 5002), Tuple.Create(broken, 5006) })
             {
-                Choose(Get<OpenFileDialog>(main, "openFileDialog1"), file.Item1);
+                ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), file.Item1);
                 Func<string> message = null;
                 WhenShown(f => message = CatchMessage());
                 Click(main, "cmdLoadPattern_Click");
