@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using FVDATASLib;
 using FVXCOMIMAGELib;
 using FVXCOMPATTERNLib;
@@ -164,14 +163,7 @@ namespace FVXCOMCORRELATIONLib
 
         public void ShowPropertyPage()
         {
-            using (Form page = new Form { Text = "FvxCorrelation", ClientSize = new Size(320, 400), StartPosition = FormStartPosition.CenterScreen })
-            {
-                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-                page.Controls.Add(new PropertyGrid { SelectedObject = this, Dock = DockStyle.Fill });
-                page.Controls.Add(ok);
-                page.AcceptButton = ok;
-                page.ShowDialog();
-            }
+            Stubs.PropertyPage.Show(this, "FvxCorrelation");
         }
 
         // The reduced image's local score peaks of at least ScoreThresh2, as full-resolution positions.

@@ -73,17 +73,18 @@ namespace FVXCOMIMAGELib
             Pixels = new byte[Stride * height];
         }
 
+        // 32-bit: Mono paints 24-bit bitmaps only into off-screen buffers
         internal Bitmap ToBitmap()
         {
-            Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb);
-            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+            Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppRgb);
+            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             byte[] row = new byte[data.Stride];
             int bytes = bitPerPixel / 8;
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                     for (int c = 0; c < 3; c++)
-                        row[x * 3 + c] = Pixels[y * Stride + x * bytes + (bytes == 3 ? c : 0)];
+                        row[x * 4 + c] = Pixels[y * Stride + x * bytes + (bytes == 3 ? c : 0)];
                 Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, data.Stride);
             }
             bitmap.UnlockBits(data);

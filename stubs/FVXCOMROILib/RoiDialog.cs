@@ -20,8 +20,7 @@ namespace FVXCOMROILib
             this.usePoint = usePoint;
             Text = usePoint ? "ROI: 左ドラッグで矩形、右クリックで基準点" : "ROI: 左ドラッグで矩形";
             StartPosition = FormStartPosition.CenterScreen;
-            // a 32-bit copy: Mono paints 24-bit bitmaps only into off-screen buffers
-            picture.Image = new Bitmap(image);
+            picture.Image = image;
             picture.Size = image.Size;
             if (rectangle.xs != -1 || rectangle.ys != -1 || rectangle.xe != -1 || rectangle.ye != -1)
             {

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using FVDATASLib;
 using FVXCOMFILEACCESSLib;
 using FVXCOMIMAGELib;
@@ -93,11 +92,7 @@ namespace FVXCOMVIDEOLib
 
         public void ShowPropertyPage()
         {
-            using (Form page = new Form { Text = "FvxVideo" })
-            {
-                page.Controls.Add(new PropertyGrid { SelectedObject = this, Dock = DockStyle.Fill });
-                page.ShowDialog();
-            }
+            Stubs.PropertyPage.Show(this, "FvxVideo");
         }
 
         // The camera

@@ -230,11 +230,7 @@ namespace WelleDor
 
         public void ShowPropertyPage()
         {
-            using (Form page = new Form { Text = "FvxBlob", ClientSize = new Size(320, 360), StartPosition = FormStartPosition.CenterScreen })
-            {
-                page.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = this });
-                page.ShowDialog();
-            }
+            Stubs.PropertyPage.Show(this, "FvxBlob");
         }
 
         public void AboutBox()

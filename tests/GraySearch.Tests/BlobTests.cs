@@ -244,14 +244,7 @@ namespace GraySearch.Tests
             Assert.Throws<COMException>(() => blob.BlobPaintFromBlobNo(colour, 1, COLOR_TYPE.WHITE_COLOR));
             Assert.Equal(5006, ErrReport(blob));
 
-            object shown = null;
-            WhenShown(f =>
-            {
-                shown = f.Controls.OfType<PropertyGrid>().Single().SelectedObject;
-                f.Close();
-            });
-            blob.ShowPropertyPage();
-            Assert.Same(blob.GetOcx(), shown);
+            Assert.Same(blob.GetOcx(), PropertyPageOf(blob.ShowPropertyPage));
             Func<string> message = CatchMessage();
             blob.ShowAboutBox();
             Assert.Contains("FvxBlob", message());

@@ -320,15 +320,8 @@ namespace GraySearch.Tests
         public void PropertyPageIsAModalPropertyGridOnTheControl()
         {
             AxFvxVideo video = OpenVideo(WriteConf());
-            PropertyGrid grid = null;
-            WhenShown(page =>
-            {
-                grid = page.Controls.OfType<PropertyGrid>().Single();
-                page.Close();
-            });
-            video.ShowPropertyPage();
 
-            Assert.Same(video.GetOcx(), grid.SelectedObject);
+            Assert.Same(video.GetOcx(), PropertyPageOf(video.ShowPropertyPage));
         }
     }
 }

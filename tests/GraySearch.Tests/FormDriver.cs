@@ -58,6 +58,19 @@ namespace GraySearch.Tests
             return () => text;
         }
 
+        // Opens a control's property page through show, closes it and hands back what its PropertyGrid edits.
+        public static object PropertyPageOf(Action show)
+        {
+            object edited = null;
+            WhenShown(page =>
+            {
+                edited = page.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                page.Close();
+            });
+            show();
+            return edited;
+        }
+
         // Answers the next file dialog with path: the dialog keeps the name it was given when cancelled.
         public static void ChooseFile(FileDialog dialog, string path)
         {

@@ -341,14 +341,7 @@ namespace GraySearch.Tests
             correlation.GetInspectArea(area);
             Assert.Equal(new double[] { 10, 20, 30, 40 }, new[] { area.xs, area.ys, area.xe, area.ye });
 
-            object shown = null;
-            WhenShown(page =>
-            {
-                shown = page.Controls.OfType<PropertyGrid>().Single().SelectedObject;
-                page.Close();
-            });
-            correlation.ShowPropertyPage();
-            Assert.Same(correlation.GetOcx(), shown);
+            Assert.Same(correlation.GetOcx(), PropertyPageOf(correlation.ShowPropertyPage));
         }
 
         [Fact]
