@@ -67,7 +67,8 @@ namespace PriveRex
         {
             Color color = PenColor;
             FvPoint at = (FvPoint)point;
-            Add(layer, g => g.DrawString(text, Font, new SolidBrush(color), (float)at.x, (float)at.y));
+            float x = (float)at.x, y = (float)at.y;
+            Add(layer, g => g.DrawString(text, Font, new SolidBrush(color), x, y));
         }
 
         // layer -1: every layer

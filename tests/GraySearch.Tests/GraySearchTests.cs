@@ -190,6 +190,9 @@ namespace GraySearch.Tests
             Bitmap shown = Render((Control)Get<AxFvxDisplayEx>(main, "axFvxDisplayEx1").GetOcx());
             Assert.Equal(Color.Blue.ToArgb(), shown.GetPixel(10, 100).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(Bx + 20, By + 24).ToArgb());
+            // each result's number below right of its own cross
+            foreach (int[] result in found)
+                Assert.Contains(Enumerable.Range(0, 12 * 14).Select(k => shown.GetPixel(result[2] + 2 + k % 12, result[3] + 2 + k / 12)), c => c.R > 150 && c.G < 100);
 
             Assert.Equal(new[] { new[] { 0, 100, Ax + 20, Ay + 20 } }, Execute(main, "1"));
         }
