@@ -71,8 +71,8 @@ namespace GraySearch.Tests
             return edited;
         }
 
-        // Answers the next file dialog with path: the dialog keeps the name it was given when cancelled.
-        public static void ChooseFile(FileDialog dialog, string path)
+        // Answers the next file dialog with path: its Open or Save button, or Cancel for a user who changes their mind.
+        public static void ChooseFile(FileDialog dialog, string path, bool cancel = false)
         {
             dialog.FileName = path;
             WhenShown(f =>
@@ -82,7 +82,10 @@ namespace GraySearch.Tests
                 settle.Tick += (s, e) =>
                 {
                     settle.Stop();
-                    f.DialogResult = DialogResult.Cancel;
+                    if (cancel)
+                        f.DialogResult = DialogResult.Cancel;
+                    else
+                        ((Button)f.AcceptButton).PerformClick();
                 };
                 settle.Start();
             });

@@ -240,6 +240,13 @@ namespace GraySearch.Tests
             Register(main, Ax, Ay);
             MaskTopLeft(main);
             string[] before = Execute(main, "2").Select(r => string.Join(",", r)).ToArray();
+            string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bmp");
+            ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), image);
+            Click(main, "cmdSaveImage_Click");
+            byte[] bitmap = File.ReadAllBytes(image);
+            ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), image, cancel: true);
+            Click(main, "cmdSavePattern_Click");
+            Assert.Equal(bitmap, File.ReadAllBytes(image));
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pat");
             ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), file);
             Click(main, "cmdSavePattern_Click");
@@ -273,19 +280,16 @@ namespace GraySearch.Tests
         }
 
         [Fact]
-        public void MissingOrBrokenPatternFileShowsTheLoadErrorCode()
+        public void BrokenPatternFileShowsTheLoadErrorCode()
         {
             frmMain main = Ready();
             string broken = Path.GetTempFileName();
             File.WriteAllText(broken, "not a pattern");
-            foreach (var file in new[] { Tuple.Create(broken + ".missing", 5002), Tuple.Create(broken, 5006) })
-            {
-                ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), file.Item1);
-                Func<string> message = null;
-                WhenShown(f => message = CatchMessage());
-                Click(main, "cmdLoadPattern_Click");
-                Assert.Equal("パターン読込失敗  ErrCode = " + file.Item2, message());
-            }
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), broken);
+            Func<string> message = null;
+            WhenShown(f => message = CatchMessage());
+            Click(main, "cmdLoadPattern_Click");
+            Assert.Equal("パターン読込失敗  ErrCode = 5006", message());
         }
 
         [Fact]

@@ -116,6 +116,27 @@ namespace GraySearch.Tests
         }
 
         [Fact]
+        public void CancelledDialogsNeitherSaveOverTheLastFileNorLoadIt()
+        {
+            frmMain main = StartWithoutCamera();
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(37, 21, (x, y) => 10));
+            Click(main, "cmdLoadImage_Click");
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bmp");
+            ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), saved);
+            Click(main, "cmdSaveImage_Click");
+            byte[] first = File.ReadAllBytes(saved);
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), WriteGreyBmp(64, 48, (x, y) => 200));
+            Click(main, "cmdLoadImage_Click");
+
+            ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), saved, cancel: true);
+            Click(main, "cmdSaveImage_Click");
+            Assert.Equal(first, File.ReadAllBytes(saved));
+            ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), saved, cancel: true);
+            Click(main, "cmdLoadImage_Click");
+            Assert.Equal(64, Get<AxFvxImage>(main, "axFvxImage1").ImageWidth);
+        }
+
+        [Fact]
         public void SavingIntoAMissingFolderShowsTheSaveErrorCode()
         {
             frmMain main = StartWithoutCamera();

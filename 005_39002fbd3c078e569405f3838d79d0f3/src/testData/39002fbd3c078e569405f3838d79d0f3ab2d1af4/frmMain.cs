@@ -79,6 +79,7 @@ namespace GraySearch
                                         "ErrCode= " + intErrCode + "\r\n画像ファイルのみの利用になります。");
                         return;
                     }
+                    m_blnVideoOpened = true;
 
                     System.Threading.Thread.Sleep(350);
 
@@ -96,7 +97,6 @@ namespace GraySearch
                         return;
                     }
 
-                    m_blnVideoOpened = true;
                     cmdGrab.Enabled = true;
                     axFvxDisplayEx1.DrawImage(axFvxImage1.GetOcx());
                 }
@@ -173,7 +173,7 @@ namespace GraySearch
             openFileDialog1.InitialDirectory = m_strDirectory;
             openFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             openFileDialog1.DefaultExt = "*.bmp";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             if (openFileDialog1.FileName.Length > 0)
             {
                 axFvxFileAccess1.FilePath = openFileDialog1.FileName;
@@ -211,7 +211,7 @@ namespace GraySearch
             saveFileDialog1.InitialDirectory = m_strDirectory;
             saveFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             saveFileDialog1.DefaultExt = "*.bmp";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             if (saveFileDialog1.FileName.Length > 0)
             {
                 axFvxFileAccess1.FilePath = saveFileDialog1.FileName;
@@ -489,7 +489,7 @@ namespace GraySearch
             openFileDialog1.InitialDirectory = m_strDirectory;
             openFileDialog1.Filter = "pattern file(*.pat)|*.pat";
             openFileDialog1.DefaultExt = "*.pat";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             if (openFileDialog1.FileName.Length > 0)
             {
                 try
@@ -516,7 +516,7 @@ namespace GraySearch
             saveFileDialog1.InitialDirectory = m_strDirectory;
             saveFileDialog1.Filter = "pattern file(*.pat)|*.pat";
             saveFileDialog1.DefaultExt = "*.pat";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             if (saveFileDialog1.FileName.Length > 0)
             {
                 try
