@@ -24,12 +24,12 @@ namespace WelleDor
 	{
 	}
 
-	internal sealed partial class _IZenlanoBlobEvents_EventProvider
+	internal sealed partial class _IFvxBlobEvents_EventProvider
 	{
 		public void Finalize()
 		{
 			if (m_ConnectionPoint == null) return;
-			foreach (_IZenlanoBlobEvents_SinkHelper helper in m_aEventSinkHelpers)
+			foreach (_IFvxBlobEvents_SinkHelper helper in m_aEventSinkHelpers)
 				m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 			m_aEventSinkHelpers.Clear();
 			m_ConnectionPoint = null;

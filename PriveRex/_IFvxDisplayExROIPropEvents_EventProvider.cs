@@ -6,7 +6,7 @@ namespace PriveRex
     using System.Runtime.InteropServices;
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    internal sealed partial class _IZenlanoDisplayExROIPropEvents_EventProvider : System.IDisposable
+    internal sealed partial class _IFvxDisplayExROIPropEvents_EventProvider : System.IDisposable
     {
         
         private void Init()
@@ -18,7 +18,7 @@ namespace PriveRex
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public _IZenlanoDisplayExROIPropEvents_EventProvider(object container)
+        public _IFvxDisplayExROIPropEvents_EventProvider(object container)
         {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }

@@ -3,7 +3,7 @@ namespace PriveRex
     using System.Collections;
     using System.Runtime.InteropServices.ComTypes;
 
-    internal sealed partial class _IZenlanoDisplayExROIPropEvents_EventProvider
+    internal sealed partial class _IFvxDisplayExROIPropEvents_EventProvider
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;

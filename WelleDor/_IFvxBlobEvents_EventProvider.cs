@@ -7,17 +7,17 @@ namespace WelleDor
 
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class _IZenlanoBlobEvents_SinkHelper : _IFvxBlobEvents
+	public sealed class _IFvxBlobEvents_SinkHelper : _IFvxBlobEvents
 	{
 		public int m_dwCookie;
 
-		internal _IZenlanoBlobEvents_SinkHelper()
+		internal _IFvxBlobEvents_SinkHelper()
 		{
 			m_dwCookie = 0;		
 		}
 	}
 
-	internal sealed partial class _IZenlanoBlobEvents_EventProvider : _IFvxBlobEvents_Event, IDisposable
+	internal sealed partial class _IFvxBlobEvents_EventProvider : _IFvxBlobEvents_Event, IDisposable
 	{
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
@@ -32,7 +32,7 @@ namespace WelleDor
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public _IZenlanoBlobEvents_EventProvider(Object container)
+		public _IFvxBlobEvents_EventProvider(Object container)
 		{
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
 		}
