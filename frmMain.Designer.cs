@@ -54,7 +54,7 @@ namespace GraySearch
             this.axFvxVideo1 = new AxFVXCOMVIDEOLib.AxFvxVideo();
             this.axFvxImage1 = new AxFVXCOMIMAGELib.AxFvxImage();
             this.axFvxFileAccess1 = new AxFVXCOMFILEACCESSLib.AxFvxFileAccess();
-            this.axFvxDisplayEx1 = new AxPriveRex.AxFvxDisplayEx();
+            this.axFvxDisplayEx1 = new AxFVXCOMDISPLAYEXLib.AxFvxDisplayEx();
             this.cmdDispClear = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -485,7 +485,7 @@ namespace GraySearch
 
         #endregion
 
-        private AxPriveRex.AxFvxDisplayEx axFvxDisplayEx1;
+        private AxFVXCOMDISPLAYEXLib.AxFvxDisplayEx axFvxDisplayEx1;
         private System.Windows.Forms.ComboBox cmbSearchMode;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

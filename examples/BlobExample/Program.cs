@@ -3,11 +3,11 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using AxFVXCOMBLOBLib;
 using AxFVXCOMFILEACCESSLib;
 using AxFVXCOMIMAGELib;
-using AxWelleDor;
 using FVDATASLib;
-using WelleDor;
+using FVXCOMBLOBLib;
 
 static class Program
 {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using AxWelleDor;
+using AxFVXCOMBLOBLib;
 using FVDATASLib;
+using FVXCOMBLOBLib;
 using FVXCOMIMAGELib;
-using WelleDor;
 using Xunit;
 using static GraySearch.Tests.FormDriver;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AxFVXCOMCORRELATIONLib;
-using AxPriveRex;
+using AxFVXCOMDISPLAYEXLib;
 using FVDATASLib;
 using FVXCOMCORRELATIONLib;
 using FVXCOMIMAGELib;

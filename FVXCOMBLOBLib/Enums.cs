@@ -1,5 +1,5 @@
 // additional enumerations
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
     // constants
     public enum  ARRANGE_TYPE

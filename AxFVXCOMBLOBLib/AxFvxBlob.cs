@@ -1,9 +1,9 @@
-namespace AxWelleDor
+namespace AxFVXCOMBLOBLib
 {
     [System.ComponentModel.DesignTimeVisibleAttribute(true), System.Windows.Forms.AxHost.ClsidAttribute("{e9480d2e-9624-11d5-8e38-00024404787b}")]
     public class AxFvxBlob : System.Windows.Forms.AxHost
     {
-        private WelleDor.IFvxBlob6 ocx;
+        private FVXCOMBLOBLib.IFvxBlob6 ocx;
         
         private AxFvxBlobEventMulticaster eventMulticaster;
         
@@ -16,7 +16,7 @@ namespace AxWelleDor
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(6), System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-        public virtual WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        public virtual FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             get
             {
@@ -37,7 +37,7 @@ namespace AxWelleDor
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(7), System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-        public virtual WelleDor.COLOR_TYPE Color
+        public virtual FVXCOMBLOBLib.COLOR_TYPE Color
         {
             get
             {
@@ -58,7 +58,7 @@ namespace AxWelleDor
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(8), System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-        public virtual WelleDor.ARRANGE_TYPE Arrange
+        public virtual FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             get
             {
@@ -285,10 +285,10 @@ namespace AxWelleDor
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResultPeriphry", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.GetResultPeriphry(pIFvxImage, indexNo, pIResult, ((WelleDor.BLOB_VECTOR_TYPE)(0)));
+            this.ocx.GetResultPeriphry(pIFvxImage, indexNo, pIResult, ((FVXCOMBLOBLib.BLOB_VECTOR_TYPE)(0)));
         }
         
-        public virtual void GetResultPeriphry(object pIFvxImage, int indexNo, object pIResult, WelleDor.BLOB_VECTOR_TYPE sType)
+        public virtual void GetResultPeriphry(object pIFvxImage, int indexNo, object pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType)
         {
             if ((this.ocx == null))
             {
@@ -457,7 +457,7 @@ namespace AxWelleDor
             this.ocx.GetResultFromBlobNo(nBlobNo, pResult);
         }
         
-        public virtual void BlobPaintFromBlobNo(object pImage, int nBlobNo, WelleDor.COLOR_TYPE nColor)
+        public virtual void BlobPaintFromBlobNo(object pImage, int nBlobNo, FVXCOMBLOBLib.COLOR_TYPE nColor)
         {
             if ((this.ocx == null))
             {
@@ -472,10 +472,10 @@ namespace AxWelleDor
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResultPeriphryFromBlobNo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.GetResultPeriphryFromBlobNo(pIFvxImage, nBlobNo, pIResult, ((WelleDor.BLOB_VECTOR_TYPE)(0)));
+            this.ocx.GetResultPeriphryFromBlobNo(pIFvxImage, nBlobNo, pIResult, ((FVXCOMBLOBLib.BLOB_VECTOR_TYPE)(0)));
         }
         
-        public virtual void GetResultPeriphryFromBlobNo(object pIFvxImage, int nBlobNo, object pIResult, WelleDor.BLOB_VECTOR_TYPE sType)
+        public virtual void GetResultPeriphryFromBlobNo(object pIFvxImage, int nBlobNo, object pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType)
         {
             if ((this.ocx == null))
             {
@@ -498,7 +498,7 @@ namespace AxWelleDor
             try
             {
                 this.eventMulticaster = new AxFvxBlobEventMulticaster(this);
-                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(WelleDor._IFvxBlobEvents));
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(FVXCOMBLOBLib._IFvxBlobEvents));
             }
             catch (System.Exception)
             {
@@ -520,7 +520,7 @@ namespace AxWelleDor
         {
             try
             {
-                this.ocx = ((WelleDor.IFvxBlob6)(this.GetOcx()));
+                this.ocx = ((FVXCOMBLOBLib.IFvxBlob6)(this.GetOcx()));
             }
             catch (System.Exception)
             {
@@ -529,7 +529,7 @@ namespace AxWelleDor
     }
     
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class AxFvxBlobEventMulticaster : WelleDor._IFvxBlobEvents
+    public class AxFvxBlobEventMulticaster : FVXCOMBLOBLib._IFvxBlobEvents
     {
         
         private AxFvxBlob parent;

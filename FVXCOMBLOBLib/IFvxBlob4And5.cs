@@ -1,4 +1,4 @@
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
 
 
@@ -42,7 +42,7 @@ namespace WelleDor
         void GetResult(int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
-        global::WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        global::FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
@@ -54,7 +54,7 @@ namespace WelleDor
         }
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
-        global::WelleDor.COLOR_TYPE Color
+        global::FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
@@ -66,7 +66,7 @@ namespace WelleDor
         }
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
-        global::WelleDor.ARRANGE_TYPE Arrange
+        global::FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
@@ -171,7 +171,7 @@ namespace WelleDor
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(17)))]
 
-        void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::WelleDor.BLOB_VECTOR_TYPE sType = global::WelleDor.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
+        void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
@@ -227,7 +227,7 @@ namespace WelleDor
         void GetResult(int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
-        global::WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        global::FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
@@ -239,7 +239,7 @@ namespace WelleDor
         }
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
-        global::WelleDor.COLOR_TYPE Color
+        global::FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
@@ -251,7 +251,7 @@ namespace WelleDor
         }
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
-        global::WelleDor.ARRANGE_TYPE Arrange
+        global::FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
@@ -356,7 +356,7 @@ namespace WelleDor
 
         [global::System.Runtime.InteropServices.DispIdAttribute(((int)(17)))]
 
-        void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::WelleDor.BLOB_VECTOR_TYPE sType = global::WelleDor.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
+        void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 

@@ -1,4 +1,4 @@
-// Stand-in for the PriveRex display control (FvxDisplayEx): paints an FvxImage at 1:1
+// Stand-in for the FVXCOMDISPLAYEXLib display control (FvxDisplayEx): paints an FvxImage at 1:1
 // and, over it, overlay layers of rectangles, search-result crosses and text.
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using FVDATASLib;
 using FVXCOMIMAGELib;
 
-namespace PriveRex
+namespace FVXCOMDISPLAYEXLib
 {
     [Guid("dc2fba5b-8de6-4488-aa23-e17aa1f19257")]
     public class FvxDisplayEx : Control

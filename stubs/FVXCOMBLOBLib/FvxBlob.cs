@@ -1,4 +1,4 @@
-// Stand-in for the FVX blob analysis control (WelleDor.FvxBlob): labels the regions of both colours of an
+// Stand-in for the FVX blob analysis control (FVXCOMBLOBLib.FvxBlob): labels the regions of both colours of an
 // 8-bit grey image (below 128 black) inside the inspect area and measures those of the chosen colour.
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using FVDATASLib;
 using FVXCOMIMAGELib;
 
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
     [Guid("e9480d2e-9624-11d5-8e38-00024404787b")]
     public class FvxBlob : IFvxBlob6

@@ -1,5 +1,5 @@
 // event interfaces and the event providers' other halves
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
 	using System;
 	using System.Runtime.InteropServices;

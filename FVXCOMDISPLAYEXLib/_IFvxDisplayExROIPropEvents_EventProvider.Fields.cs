@@ -1,4 +1,4 @@
-namespace PriveRex
+namespace FVXCOMDISPLAYEXLib
 {
     using System.Collections;
     using System.Runtime.InteropServices.ComTypes;

@@ -1,6 +1,6 @@
 #pragma warning disable 108
 
-namespace PriveRex
+namespace FVXCOMDISPLAYEXLib
 {
     using System;
     using System.Runtime.InteropServices;

@@ -1,5 +1,5 @@
 // sink helper and event provider defintions
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
 	using System;
 	using System.Collections;
@@ -7,17 +7,17 @@ namespace WelleDor
 
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class _IBlob_PropEvents_SinkHelper : _IBlob_PropEvents
+	public sealed class _IFvxBlobEvents_SinkHelper : _IFvxBlobEvents
 	{
 		public int m_dwCookie;
 
-		internal _IBlob_PropEvents_SinkHelper()
+		internal _IFvxBlobEvents_SinkHelper()
 		{
 			m_dwCookie = 0;		
 		}
 	}
 
-	internal sealed partial class _IBlob_PropEvents_EventProvider : _IBlob_PropEvents_Event, IDisposable
+	internal sealed partial class _IFvxBlobEvents_EventProvider : _IFvxBlobEvents_Event, IDisposable
 	{
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
@@ -26,13 +26,13 @@ namespace WelleDor
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pPoint = null;
-			Guid tmpguid = new Guid(new byte[] { 0x02,0x6b,0xf3,0x87,0x29,0x96,0xd5,0x11,0x8e,0x38,0x00,0x02,0x44,0x04,0x78,0x7b});
+			Guid tmpguid = new Guid(new byte[] { 0x2f,0x0d,0x48,0xe9,0x24,0x96,0xd5,0x11,0x8e,0x38,0x00,0x02,0x44,0x04,0x78,0x7b});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out pPoint);
 			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public _IBlob_PropEvents_EventProvider(Object container)
+		public _IFvxBlobEvents_EventProvider(Object container)
 		{
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
 		}

@@ -1,4 +1,4 @@
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
     [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
     [System.Runtime.InteropServices.Guid("E9480D2D-9624-11D5-8E38-00024404787B")]
@@ -22,7 +22,7 @@ namespace WelleDor
         void GetResult(int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
         
         [System.Runtime.InteropServices.DispId(6)]
-        WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [System.Runtime.InteropServices.DispId(6)]
             get;
@@ -32,7 +32,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(7)]
-        WelleDor.COLOR_TYPE Color
+        FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [System.Runtime.InteropServices.DispId(7)]
             get;
@@ -42,7 +42,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(8)]
-        WelleDor.ARRANGE_TYPE Arrange
+        FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [System.Runtime.InteropServices.DispId(8)]
             get;
@@ -125,7 +125,7 @@ namespace WelleDor
     [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
     [System.Runtime.InteropServices.Guid("FF80C323-F538-11D5-8E38-00024404787B")]
     [System.Runtime.InteropServices.ComImport()]
-    public interface IFvxBlob2 : WelleDor.IFvxBlob
+    public interface IFvxBlob2 : FVXCOMBLOBLib.IFvxBlob
     {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -144,7 +144,7 @@ namespace WelleDor
         new void GetResult(int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
         
         [System.Runtime.InteropServices.DispId(6)]
-        new WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        new FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [System.Runtime.InteropServices.DispId(6)]
             get;
@@ -154,7 +154,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(7)]
-        new WelleDor.COLOR_TYPE Color
+        new FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [System.Runtime.InteropServices.DispId(7)]
             get;
@@ -164,7 +164,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(8)]
-        new WelleDor.ARRANGE_TYPE Arrange
+        new FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [System.Runtime.InteropServices.DispId(8)]
             get;
@@ -250,7 +250,7 @@ namespace WelleDor
     [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
     [System.Runtime.InteropServices.Guid("9B6EEAB9-346F-467B-9A3D-161DA1027F00")]
     [System.Runtime.InteropServices.ComImport()]
-    public interface IFvxBlob3 : WelleDor.IFvxBlob2
+    public interface IFvxBlob3 : FVXCOMBLOBLib.IFvxBlob2
     {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -269,7 +269,7 @@ namespace WelleDor
         new void GetResult(int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
         
         [System.Runtime.InteropServices.DispId(6)]
-        new WelleDor.WINDOW_TOUCH_TYPE WindowTouch
+        new FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [System.Runtime.InteropServices.DispId(6)]
             get;
@@ -279,7 +279,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(7)]
-        new WelleDor.COLOR_TYPE Color
+        new FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [System.Runtime.InteropServices.DispId(7)]
             get;
@@ -289,7 +289,7 @@ namespace WelleDor
         }
         
         [System.Runtime.InteropServices.DispId(8)]
-        new WelleDor.ARRANGE_TYPE Arrange
+        new FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [System.Runtime.InteropServices.DispId(8)]
             get;
@@ -372,7 +372,7 @@ namespace WelleDor
         new void ShowPropertyPage();
         
         [System.Runtime.InteropServices.DispId(17)]
-        void GetResultPeriphry([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] [System.Runtime.InteropServices.In()] object pIFvxImage, [System.Runtime.InteropServices.In()] int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] WelleDor.BLOB_VECTOR_TYPE sType = WelleDor.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
+        void GetResultPeriphry([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] [System.Runtime.InteropServices.In()] object pIFvxImage, [System.Runtime.InteropServices.In()] int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
         
         [System.Runtime.InteropServices.DispId(-552)]
         void AboutBox();

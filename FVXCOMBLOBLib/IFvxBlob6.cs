@@ -1,4 +1,4 @@
-namespace WelleDor
+namespace FVXCOMBLOBLib
 {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
@@ -25,7 +25,7 @@ namespace WelleDor
         void ShowPropertyPage();
         [System.Runtime.InteropServices.DispId(17)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetResultPeriphry([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [System.Runtime.InteropServices.In()] int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] WelleDor.BLOB_VECTOR_TYPE sType = WelleDor.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
+        void GetResultPeriphry([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [System.Runtime.InteropServices.In()] int IndexNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
         [System.Runtime.InteropServices.DispId(-552)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void AboutBox();
@@ -79,10 +79,10 @@ namespace WelleDor
         void GetResultFromBlobNo([System.Runtime.InteropServices.In()] int nBlobNo, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pResult);
         [System.Runtime.InteropServices.DispId(34)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void BlobPaintFromBlobNo([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pImage, [System.Runtime.InteropServices.In()] int nBlobNo, [System.Runtime.InteropServices.In()] WelleDor.COLOR_TYPE nColor);
+        void BlobPaintFromBlobNo([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pImage, [System.Runtime.InteropServices.In()] int nBlobNo, [System.Runtime.InteropServices.In()] FVXCOMBLOBLib.COLOR_TYPE nColor);
         [System.Runtime.InteropServices.DispId(35)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetResultPeriphryFromBlobNo([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [System.Runtime.InteropServices.In()] int nBlobNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] WelleDor.BLOB_VECTOR_TYPE sType = WelleDor.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
+        void GetResultPeriphryFromBlobNo([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [System.Runtime.InteropServices.In()] int nBlobNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [System.Runtime.InteropServices.In()] FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
         [System.Runtime.InteropServices.DispId(36)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void ExecuteHrms([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, out int nCount);

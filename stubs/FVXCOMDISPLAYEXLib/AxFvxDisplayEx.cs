@@ -1,15 +1,15 @@
-// Stand-in for the SDK's AxPriveRex display wrapper: hosts the FvxDisplayEx stand-in and forwards to it.
+// Stand-in for the SDK's AxFVXCOMDISPLAYEXLib display wrapper: hosts the FvxDisplayEx stand-in and forwards to it.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace AxPriveRex
+namespace AxFVXCOMDISPLAYEXLib
 {
     [AxHost.Clsid("{dc2fba5b-8de6-4488-aa23-e17aa1f19257}")]
     [DesignTimeVisible(true)]
     public class AxFvxDisplayEx : AxHost
     {
-        private PriveRex.FvxDisplayEx ocx;
+        private FVXCOMDISPLAYEXLib.FvxDisplayEx ocx;
 
         public AxFvxDisplayEx() : base("dc2fba5b-8de6-4488-aa23-e17aa1f19257") { }
 
@@ -62,7 +62,7 @@ namespace AxPriveRex
         {
             try
             {
-                ocx = (PriveRex.FvxDisplayEx)GetOcx();
+                ocx = (FVXCOMDISPLAYEXLib.FvxDisplayEx)GetOcx();
             }
             catch (Exception)
             {
