@@ -285,7 +285,7 @@ namespace AxFVXCOMBLOBLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResultPeriphry", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.GetResultPeriphry(pIFvxImage, indexNo, pIResult, ((FVXCOMBLOBLib.BLOB_VECTOR_TYPE)(0)));
+            this.ocx.GetResultPeriphry(pIFvxImage, indexNo, pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
         }
         
         public virtual void GetResultPeriphry(object pIFvxImage, int indexNo, object pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType)
@@ -472,7 +472,7 @@ namespace AxFVXCOMBLOBLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResultPeriphryFromBlobNo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.GetResultPeriphryFromBlobNo(pIFvxImage, nBlobNo, pIResult, ((FVXCOMBLOBLib.BLOB_VECTOR_TYPE)(0)));
+            this.ocx.GetResultPeriphryFromBlobNo(pIFvxImage, nBlobNo, pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
         }
         
         public virtual void GetResultPeriphryFromBlobNo(object pIFvxImage, int nBlobNo, object pIResult, FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType)

@@ -1,6 +1,6 @@
 namespace FVXCOMBLOBLib
 {
-    [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.Guid("E9480D2D-9624-11D5-8E38-00024404787B")]
     [System.Runtime.InteropServices.ComImport()]
     public interface IFvxBlob
@@ -122,7 +122,7 @@ namespace FVXCOMBLOBLib
         }
     }
     
-    [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.Guid("FF80C323-F538-11D5-8E38-00024404787B")]
     [System.Runtime.InteropServices.ComImport()]
     public interface IFvxBlob2 : FVXCOMBLOBLib.IFvxBlob
@@ -247,7 +247,7 @@ namespace FVXCOMBLOBLib
         void ShowPropertyPage();
     }
     
-    [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.Guid("9B6EEAB9-346F-467B-9A3D-161DA1027F00")]
     [System.Runtime.InteropServices.ComImport()]
     public interface IFvxBlob3 : FVXCOMBLOBLib.IFvxBlob2

@@ -13,175 +13,175 @@ namespace FVXCOMBLOBLib
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
 
         void GetErrReport(out int ErrRep);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
 
         void SetInspectArea([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIData);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(3)]
 
         void GetInspectArea([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIData);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(4)]
 
         void Execute([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, out int nCount);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(5)]
 
         void GetResult(int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(6)]
         global::FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(6)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(6)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(7)]
         global::FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(7)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(7)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(8)]
         global::FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(8)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(8)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(9)]
         double angle
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(9)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(9)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(10)]
         int MinSize
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(10)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(10)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(11)]
         int MaxSize
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(11)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(11)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(12)]
         int InpArea_SX
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(12)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(12)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(13)]
         int InpArea_SY
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(13)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(13)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(14)]
         int InpArea_EX
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(14)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(14)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(15)]
         int InpArea_EY
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(15)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(15)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(16)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(16)]
 
         void ShowPropertyPage();
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(17)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(17)]
 
         void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(-552)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(-552)]
 
         void AboutBox();
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(18)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(18)]
 
         void GetResult2([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
     }
@@ -198,235 +198,235 @@ namespace FVXCOMBLOBLib
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
 
         void GetErrReport(out int ErrRep);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
 
         void SetInspectArea([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIData);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(3)]
 
         void GetInspectArea([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIData);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(4)]
 
         void Execute([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, out int nCount);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(5)]
 
         void GetResult(int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(6)]
         global::FVXCOMBLOBLib.WINDOW_TOUCH_TYPE WindowTouch
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(6)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(6)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(7)]
         global::FVXCOMBLOBLib.COLOR_TYPE Color
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(7)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(7)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(8)]
         global::FVXCOMBLOBLib.ARRANGE_TYPE Arrange
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(8)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(8)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(9)]
         double angle
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(9)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(9)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(10)]
         int MinSize
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(10)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(10)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(11)]
         int MaxSize
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(11)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(11)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(12)]
         int InpArea_SX
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(12)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(12)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(13)]
         int InpArea_SY
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(13)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(13)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(14)]
         int InpArea_EX
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(14)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(14)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(15)]
         int InpArea_EY
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(15)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]
+            [global::System.Runtime.InteropServices.DispIdAttribute(15)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(16)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(16)]
 
         void ShowPropertyPage();
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(17)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(17)]
 
         void GetResultPeriphry([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIFvxImage, [global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult, [global::System.Runtime.InteropServices.InAttribute()] global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE sType = global::FVXCOMBLOBLib.BLOB_VECTOR_TYPE.BLOB_VECTOR_OFF);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(-552)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(-552)]
 
         void AboutBox();
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(18)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(18)]
 
         void GetResult2([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pIResult);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(19)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(19)]
 
         int GetResultArea([global::System.Runtime.InteropServices.InAttribute()] int IndexNo);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(20)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(20)]
 
         int GetResultPerim([global::System.Runtime.InteropServices.InAttribute()] int IndexNo);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(21)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(21)]
 
         void GetResultMinMax([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pRect);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(22)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(22)]
 
         int GetResultHoleNum([global::System.Runtime.InteropServices.InAttribute()] int IndexNo);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(23)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(23)]
 
         void GetResultCenterOfGravity([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object point);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(24)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(24)]
 
         void GetResultMoment([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, out double momentX, out double momentY, out double momentXY, out double momentX2, out double momentY2);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(25)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(25)]
 
         void GetResultEllipse([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object ellipse);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(26)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(26)]
 
         void GetResultHoleAreaDist([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, out int holeArea, out int totalArea, out double holeDistAve, out double holeDistMax, out double holeDistMin);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(27)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(27)]
 
         void GetResultBoundingRectangle([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] object rect);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(28)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(28)]
 
         void GetResultAbutBlob([global::System.Runtime.InteropServices.InAttribute()] int IndexNo, out int abutBlobNum, out double abutBlobDistAve, out double abutBlobDistMax, out double abutBlobDistMin);
     }

@@ -1,4 +1,4 @@
-// sink helper and event provider defintions
+// sink helper and event provider definitions
 namespace FVXCOMBLOBLib
 {
 	using System;
@@ -25,10 +25,8 @@ namespace FVXCOMBLOBLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pPoint = null;
 			Guid tmpguid = new Guid(new byte[] { 0x2f,0x0d,0x48,0xe9,0x24,0x96,0xd5,0x11,0x8e,0x38,0x00,0x02,0x44,0x04,0x78,0x7b});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out pPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -11,10 +11,8 @@ namespace FVXCOMDISPLAYEXLib
         
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pIConnectionPoint;
-            System.Guid pIID = new Guid(0xE40766AF, 0xB895, 0x4A0D, 184, 0x2E, 0x36, 12, 5, 0xBB, 0x51, 0xAB);
-            m_ConnectionPointContainer.FindConnectionPoint(ref pIID, out pIConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pIConnectionPoint));
+            System.Guid pIID = new Guid(0xE40766AF, 0xB895, 0x4A0D, 0xB8, 0x2E, 0x36, 0x0C, 0x05, 0xBB, 0x51, 0xAB);
+            m_ConnectionPointContainer.FindConnectionPoint(ref pIID, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
