@@ -56,7 +56,7 @@ namespace GraySearch
             m_ExeRegion.ye = -1;
             m_strDirectory = System.IO.Directory.GetCurrentDirectory();
 
-            if (frmLic.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (frmLic.ShowDialog() == DialogResult.OK)
             {
                 // ビデオconf選択ダイアログ
                 if (frmSelect.ShowDialog() == DialogResult.OK)
@@ -129,10 +129,8 @@ namespace GraySearch
         /// <param name="e"></param>
         private void frmMain_Resize(object sender, EventArgs e)
         {
-            System.Drawing.Size sizSize;
-            sizSize = new System.Drawing.Size();
-            System.Drawing.Size winFormSize = this.Size;
-            sizSize.Width = winFormSize.Width - 230;
+            System.Drawing.Size sizSize = new System.Drawing.Size();
+            sizSize.Width = this.Size.Width - 230;
             sizSize.Height = this.Size.Height - 150;
 
             // 画像表示領域のサイズ変更
@@ -235,7 +233,7 @@ namespace GraySearch
         /// <param name="e"></param>
         private void cmdExecute_Click(object sender, EventArgs e)
         {
-            double intExeTime = 0;
+            double dblExeTime = 0;
             int intResultCount = 0;
             FvSearchResultGroup results = new FvSearchResultGroup();
             FvPoint point = new FvPoint();
@@ -244,21 +242,21 @@ namespace GraySearch
             try
             {
                 // 処理範囲を指定する
-                axFvxCorrelation1.SetInspectArea((object)m_ExeRegion);
+                axFvxCorrelation1.SetInspectArea(m_ExeRegion);
 
                 // サーチモードを指定する
                 axFvxCorrelation1.SearchMode =
-                    (FVXCOMCORRELATIONLib.SEARCH_MODE_TYPE)Enum.ToObject(typeof(SEARCH_MODE_TYPE), cmbSearchMode.SelectedIndex);
+                    (SEARCH_MODE_TYPE)cmbSearchMode.SelectedIndex;
 
                 // サーチ精度を指定する
                 axFvxCorrelation1.Precision =
-                    (FVXCOMCORRELATIONLib.PRECISION_TYPE)Enum.ToObject(typeof(PRECISION_TYPE), cmbPrecision.SelectedIndex);
+                    (PRECISION_TYPE)cmbPrecision.SelectedIndex;
 
                 int settingValue;
 
                 if (!int.TryParse(txtCondition.Text, out settingValue) || settingValue < 1 || settingValue > 9)
                 {
-                    System.Windows.Forms.MessageBox.Show("画像状態は 1～9 の間で指定してください");
+                    MessageBox.Show("画像状態は 1～9 の間で指定してください");
                     return;
                 }
                 // サーチ条件を指定
@@ -266,7 +264,7 @@ namespace GraySearch
 
                 if (!int.TryParse(txtThreshold.Text, out settingValue) || settingValue < 10 || settingValue > 100)
                 {
-                    System.Windows.Forms.MessageBox.Show("判定閾値は 10～100 の間で指定してください");
+                    MessageBox.Show("判定閾値は 10～100 の間で指定してください");
                     return;
                 }
                 // 判定閾値を指定
@@ -274,7 +272,7 @@ namespace GraySearch
 
                 if (!int.TryParse(txtMiddleThreshold.Text, out settingValue) || settingValue < 10 || settingValue > 100)
                 {
-                    System.Windows.Forms.MessageBox.Show("途中判定閾値は 10～100 の間で指定してください");
+                    MessageBox.Show("途中判定閾値は 10～100 の間で指定してください");
                     return;
                 }
                 // 途中判定閾値を指定
@@ -282,7 +280,7 @@ namespace GraySearch
 
                 if (!int.TryParse(txtSearchNum.Text, out settingValue))
                 {
-                    System.Windows.Forms.MessageBox.Show("サーチ個数を指定してください");
+                    MessageBox.Show("サーチ個数を指定してください");
                     return;
                 }
                 // サーチ個数を指定
@@ -303,7 +301,7 @@ namespace GraySearch
 
                 axFvxCorrelation1.Execute(axFvxImage1.GetOcx(), out intResultCount);
 
-                axFvxPerformanceCounter1.StopCount(ref intExeTime);
+                axFvxPerformanceCounter1.StopCount(ref dblExeTime);
 
                 // 処理範囲の描画
                 axFvxDisplayEx1.PenColor = System.Drawing.Color.Blue;
@@ -314,7 +312,7 @@ namespace GraySearch
                 axFvxDisplayEx1.DrawData(0, results);	//　サーチ結果描画
 
                 // サーチ結果数
-                txtResult.Text = string.Format("処理時間 : " + intExeTime.ToString("0.0") + "ms" +
+                txtResult.Text = string.Format("処理時間 : " + dblExeTime.ToString("0.0") + "ms" +
                     "\r\nサーチ個数 : " + intResultCount.ToString("0") +
                     "\r\n  no     score     x     y");
 
@@ -401,13 +399,13 @@ namespace GraySearch
             region.ys = 100;
             region.xe = 200;
             region.ye = 200;
-            axFvxROI2.SetRectangle((object)region);
+            axFvxROI2.SetRectangle(region);
             axFvxROI2.MakeROIDialog(axFvxImage1.GetOcx(), ref result);
             if (result != 1) return;
 
             if (axFvxROI2.CheckRectangle == 1)
             {
-                axFvxROI2.GetRectangle((object)region);
+                axFvxROI2.GetRectangle(region);
             }
             else
             {
@@ -452,14 +450,14 @@ namespace GraySearch
             double temp = 0;
 
             // 処理範囲の指定
-            axFvxROI1.SetRectangle((object)m_ExeRegion);
+            axFvxROI1.SetRectangle(m_ExeRegion);
             axFvxROI1.UsePoint = false;   // 基準点は非表示にする
             axFvxROI1.MakeROIDialog(axFvxImage1.GetOcx(), ref result);
 
             if (result != 1) return;
             if (axFvxROI1.CheckRectangle == 1)
             {
-                axFvxROI1.GetRectangle((object)m_ExeRegion);
+                axFvxROI1.GetRectangle(m_ExeRegion);
             }
             else
             {
@@ -578,7 +576,7 @@ namespace GraySearch
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar == 8) return;
+                if (e.KeyChar == (char)Keys.Back) return;
                 e.Handled = true;
             }
         }
@@ -592,7 +590,7 @@ namespace GraySearch
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar == 8) return;
+                if (e.KeyChar == (char)Keys.Back) return;
                 e.Handled = true;
             }
         }
@@ -606,7 +604,7 @@ namespace GraySearch
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar == 8) return;
+                if (e.KeyChar == (char)Keys.Back) return;
                 e.Handled = true;
             }
         }
@@ -620,7 +618,7 @@ namespace GraySearch
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar == 8) return;
+                if (e.KeyChar == (char)Keys.Back) return;
                 e.Handled = true;
             }
         }
