@@ -1,4 +1,4 @@
-// additional enumerations
+// enumerations of the blob control
 namespace FVXCOMBLOBLib
 {
     // constants
